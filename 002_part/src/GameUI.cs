@@ -1060,10 +1060,10 @@ public class GameUI : GssAdSdk.GSSNetworkHandlerDelegate {
     /// On a failed call the ad SDK starts with null data.
     /// </summary>
     public override void NetworkCallFailure(string errorMsg) {
-        GssAdSdk.MelrovikAds.init(null);
+        GssAdSdk.TenlogixAds.init(null);
     }
 
 	public override void NetworkCallSuccess(string data){
-        GssAdSdk.MelrovikAds.init(data);
+        GssAdSdk.TenlogixAds.init(data);
     }
 }
