@@ -32,7 +32,10 @@ namespace UnityEngine
 
     public enum RuntimePlatform { Android }
 
-    /// <summary>Scenes are not written: a load request is recorded and the host lays out the scene.</summary>
+    /// <summary>
+    /// Scenes are not written: a load request is recorded as the loaded level, its index or its
+    /// name (the other becomes unknown), and the host lays out the scene.
+    /// </summary>
     public static class Application
     {
         public static int loadedLevel;
@@ -43,8 +46,18 @@ namespace UnityEngine
         /// <summary>The game's target.</summary>
         public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
 
-        public static void LoadLevel(int index) { loadedLevel = index; }
-        public static void LoadLevel(string name) { loadedLevelName = name; }
+        public static void LoadLevel(int index)
+        {
+            loadedLevel = index;
+            loadedLevelName = null;
+        }
+
+        public static void LoadLevel(string name)
+        {
+            loadedLevel = -1;
+            loadedLevelName = name;
+        }
+
         public static void Quit() { quitAsked = true; }
         public static void OpenURL(string url) { openedURL = url; }
     }
