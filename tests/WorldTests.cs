@@ -56,8 +56,7 @@ public class WorldTests : GameTest
 
         DogFight patrol = new GameObject("Enemy").AddComponent<DogFight>();
         Host.Fill(patrol);
-        Vector3 fst = patrol.fst.transform.position, snd = patrol.snd.transform.position = new Vector3(0, 0, 4);
-        patrol.transform.position = new Vector3(0, 0, 2);
+        Vector3 fst = patrol.fst.transform.position = new Vector3(0, 0, -2), snd = patrol.snd.transform.position = new Vector3(0, 0, 2);
         patrol.speed = 10f;
         Host.Frame(10);
         Assert.All(level.enemys, enemy => Assert.Equal("Enemy", enemy.tag));
@@ -65,6 +64,13 @@ public class WorldTests : GameTest
         Assert.Equal(fst, patrol.transform.position);
         Assert.True(patrol.lok);
         Host.Frame(20);
+        Assert.Equal(snd, patrol.transform.position);
+        Assert.False(patrol.lok);
+        patrol.enabled = false;
+        for (int i = 0; i < 20; i++) patrol.moveFun();
+        Assert.Equal(fst, patrol.transform.position);
+        Assert.True(patrol.lok);
+        for (int i = 0; i < 20; i++) patrol.moveFun();
         Assert.Equal(snd, patrol.transform.position);
         Assert.False(patrol.lok);
 

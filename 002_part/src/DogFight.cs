@@ -75,11 +75,11 @@ public class DogFight : MonoBehaviour
 								transform.position = Vector3.MoveTowards (transform.position, snd.transform.position, speed * Time.deltaTime);
 						}
 
-						if (transform.position == player.transform.position) {
+						if (transform.position == snd.transform.position) {
 								lok = false;
 						}
 
-						if (transform.position == player.transform.position) {
+						if (transform.position == fst.transform.position) {
 								lok = true;
 						}
 
