@@ -1,5 +1,5 @@
-using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using GssAdSdk;
 using UnityEngine;
@@ -11,14 +11,14 @@ using Xunit;
 /// <summary>Each test starts a new run: no scene, saved values, match state or ad SDK state left over.</summary>
 public abstract class GameTest
 {
+    static readonly FieldInfo[] matchState = typeof(GlobalScripts).GetFields(BindingFlags.Public | BindingFlags.Static);
+    static readonly object[] startValues = matchState.Select(field => field.GetValue(null)).ToArray();
+
     protected GameTest()
     {
         Host.Clear();
         Host.log = TextWriter.Null;
-        foreach (FieldInfo field in typeof(GlobalScripts).GetFields(BindingFlags.Public | BindingFlags.Static))
-            field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
-        GlobalScripts.soundBool = true;
-        GlobalScripts.Start_splash = true;
+        for (int i = 0; i < matchState.Length; i++) matchState[i].SetValue(null, startValues[i]);
         TenlogixAds.tenlogixAdsSdk_initialized = false;
     }
 
