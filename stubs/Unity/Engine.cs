@@ -75,6 +75,13 @@ namespace UnityEngine
         public static bool GetKey(KeyCode key) { return keys.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return keys.Contains(key); }
         public static bool GetMouseButtonDown(int button) { return button == 0 && mouseDown; }
+
+        /// <summary>Lets go of every key and the mouse button.</summary>
+        internal static void Release()
+        {
+            keys.Clear();
+            mouseDown = false;
+        }
     }
 
     public static class Screen

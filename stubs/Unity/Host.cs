@@ -46,8 +46,7 @@ namespace UnityEngine
                     else Resume(item.owner, item.routine);
                 }
                 Each(s => { if (s.started) s.Send("LateUpdate"); });
-                Input.keys.Clear();
-                Input.mouseDown = false;
+                Input.Release();
             }
         }
 
@@ -67,8 +66,7 @@ namespace UnityEngine
         {
             foreach (GameObject go in scene.ToArray()) Object.Destroy(go);
             scheduled.Clear();
-            Input.keys.Clear();
-            Input.mouseDown = false;
+            Input.Release();
         }
 
         /// <summary>A new run: no scene, no saved values, no recorded requests.</summary>
