@@ -213,6 +213,18 @@ public class LevelTests : GameTest
     }
 
     [Fact]
+    public void SuccessInSceneFiveMovesOnOnceAndKeepsPlaying()
+    {
+        GameUI game = Playing(1, "Car");
+        Application.loadedLevel = 5;
+        GlobalScripts.Levelsuccesflag = true;
+        Host.Frame(5);
+        Assert.True(game.Succes_Panel.activeSelf);
+        Assert.Equal(2, GlobalScripts.CurrLevelIndex);
+        Assert.Equal(1f, Time.timeScale);
+    }
+
+    [Fact]
     public void LastLevelShowsTheFinalPanelInsteadOfMovingOn()
     {
         GameUI game = Playing(4);

@@ -508,9 +508,8 @@ public class GameUI : GssAdSdk.GSSNetworkHandlerDelegate {
 
       
         // Eases the enemy bar toward combined health over combined maximum, 100 per target.
-        // Example: 3 targets at 150 total gives 150/300 = 0.5. With 0 targets the divisor is 0 and
-        // the target value is not a number.
-        enemy_healthbar.fillAmount = (Mathf.Lerp(enemy_healthbar.fillAmount, (float)GlobalScripts.currEnemyHealth / (float)(GlobalScripts.initEnemyCount * 100), Time.deltaTime));
+        // Example: 3 targets at 150 total gives 150/300 = 0.5. With 0 targets it eases toward 0.
+        enemy_healthbar.fillAmount = (Mathf.Lerp(enemy_healthbar.fillAmount, (float)GlobalScripts.currEnemyHealth / (float)Mathf.Max(GlobalScripts.initEnemyCount * 100, 1), Time.deltaTime));
        
       
         //double_collider
@@ -592,12 +591,8 @@ public class GameUI : GssAdSdk.GSSNetworkHandlerDelegate {
         }
         else if (GlobalScripts.Mode == 1 && !isWinShow)
         {
-            // Fail path; isWinShow is set only on Android, so on other platforms this block runs
-            // again every frame.
-            if (Application.platform == RuntimePlatform.Android)
-            {
-                isWinShow = true;
-            }
+            // Fail path; isWinShow makes it run once.
+            isWinShow = true;
             lockedLabel.SetActive(false);
             radarSystem.SetActive(false);
             deadCamera.gameObject.SetActive(true);
@@ -622,17 +617,13 @@ public class GameUI : GssAdSdk.GSSNetworkHandlerDelegate {
             }
         }
 
-        // Success; outside scene 5 this also freezes play and hides the HUD.
+        // Success, once; outside scene 5 this also freezes play and hides the HUD.
         if ((GlobalScripts.Levelsuccesflag) && !isWinShow)
         {
+            isWinShow = true;
 
             if (Application.loadedLevel != 5)
             {
-
-                if (Application.platform == RuntimePlatform.Android)
-                {
-                    isWinShow = true;
-                }
 
                 if (play)
                 {

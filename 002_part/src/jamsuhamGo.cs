@@ -53,7 +53,7 @@ public class jamsuhamGo : MonoBehaviour {
 					{
 					 jamsuTime=5;
 					 jamUp=true ;
-					countuptimefalg=true;
+					countuptimefalg=false;
 					countTimeflag=false;
 					}
 				}
