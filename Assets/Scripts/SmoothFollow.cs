@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 [Serializable]
 [AddComponentMenu("Camera-Control/Smooth Follow")]
@@ -62,30 +61,26 @@ public class SmoothFollow : MonoBehaviour
 
     public virtual void SetTar2()
     {
-        float SpeedAway = 3.0f;
         target = target3;
         Debug.Log("Changed ");
         distance = 5;
         height = 2;
-        // The cast truncates, so only whole-number turning speeds take effect.
-        rotationDamping = (int) SpeedAway;
+        rotationDamping = 3;
     }
 
     public virtual void SetTar3()
     {
-        float SpeedAway = 3.0f;
         // Keeps the current target; only the offset and turning speed change.
         distance = 3;
         height = 1;
-        rotationDamping = (int) SpeedAway;
+        rotationDamping = 3;
     }
 
     public virtual void SetTar4()
     {
-        float SpeedAway = 3.0f;
         distance = 5;
         height = 2;
-        rotationDamping = (int) SpeedAway;
+        rotationDamping = 3;
     }
 
     public virtual void SetTar5()
@@ -100,7 +95,7 @@ public class SmoothFollow : MonoBehaviour
     public virtual void LateUpdate()
     {
         // Early out if we don't have a target
-        if (!((Object) target))
+        if (!target)
             return;
         float wantedRotationAngle = target.eulerAngles.y;
         float wantedHeight = target.position.y + height;
@@ -122,8 +117,8 @@ public class SmoothFollow : MonoBehaviour
         var newPosition = transform.position;
         // Only y is replaced, so the x-z offset just computed is kept while the height trails the
         // target.
-        float assignedHeight = newPosition.y = currentHeight;
-        var assignedPosition = transform.position = newPosition;
+        newPosition.y = currentHeight;
+        transform.position = newPosition;
         // Always look at the target
         transform.LookAt(target);
     }
