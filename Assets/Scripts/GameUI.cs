@@ -68,7 +68,7 @@ public class GameUI : GssAdSdk.GSSNetworkHandlerDelegate {
     private EnemyIndicator enemyIndicator;
     private FlightSystem flsystem;
 
-    private PlayerController play;
+    private PlayerController playerController;
 
     public GUISkin skin;
     public Texture2D Logo;
@@ -207,7 +207,7 @@ public class GameUI : GssAdSdk.GSSNetworkHandlerDelegate {
         GlobalScripts.LanddingSuccesFlag = false;
         GlobalScripts.landdingfindFlag = false;
         GameManager gm = FindObjectOfType(typeof(GameManager)) as GameManager;
-        play = FindObjectOfType(typeof(PlayerController)) as PlayerController;
+        playerController = FindObjectOfType(typeof(PlayerController)) as PlayerController;
 
         flsystem = FindObjectOfType(typeof(FlightSystem)) as FlightSystem;
 
@@ -377,23 +377,23 @@ public class GameUI : GssAdSdk.GSSNetworkHandlerDelegate {
     /// </summary>
     public void Btn_Inner_View()
     {
-        if (is_on == false)
+        if (is_inner_view == false)
         {
             body.SetActive(false);
             f18.SetActive(false);
             dashboard.SetActive(true);
-            is_on = true;
+            is_inner_view = true;
         }
         else
         {
             body.SetActive(true);
             f18.SetActive(true);
             dashboard.SetActive(false);
-            is_on = false;
+            is_inner_view = false;
         }
     }
     private bool is_zoom=false;
-    private bool is_on = false;
+    private bool is_inner_view = false;
 
     public bool showRingDirection;
     public Transform aktRingPos;
@@ -424,7 +424,7 @@ public class GameUI : GssAdSdk.GSSNetworkHandlerDelegate {
     }
 
     // Update is called once per frame
-    bool isWinShow;
+    bool isPanelShown;
 
     /// <summary>
     /// Runs each frame: keeps the HUD current, resolves win, fail and pause once, and counts the
@@ -434,7 +434,7 @@ public class GameUI : GssAdSdk.GSSNetworkHandlerDelegate {
     {
         // Hides the meshes again every frame, since other scripts may turn them back on while a
         // view mode is active.
-        if (is_on == true)
+        if (is_inner_view == true)
         {
         
             if (player != null)
@@ -461,13 +461,13 @@ public class GameUI : GssAdSdk.GSSNetworkHandlerDelegate {
         soldiers.text = "[" + (soldier - GameObject.FindGameObjectsWithTag("Soldier").Length).ToString() + "/" + soldier.ToString() + "]";
         helicopters.text = "[" + (heli - GameObject.FindGameObjectsWithTag("Helicopter").Length).ToString() + "/" + heli.ToString() + "]";
         tank2lable.text = "[" + (tank - GameObject.FindGameObjectsWithTag("Tank").Length).ToString() + "/" + tank.ToString() + "]";
-        // Scene 5 only: clears isWinShow once all targets are gone, so the panel logic below can
+        // Scene 5 only: clears isPanelShown once all targets are gone, so the panel logic below can
         // run again.
         if (Application.loadedLevel == 5)
         {
             if(GlobalScripts.LevelTargetCount == 0)
             {
-               isWinShow = false;
+               isPanelShown = false;
             
             }
 
@@ -509,7 +509,7 @@ public class GameUI : GssAdSdk.GSSNetworkHandlerDelegate {
       
         // Eases the enemy bar toward combined health over combined maximum, 100 per target.
         // Example: 3 targets at 150 total gives 150/300 = 0.5. With 0 targets it eases toward 0.
-        enemy_healthbar.fillAmount = (Mathf.Lerp(enemy_healthbar.fillAmount, (float)GlobalScripts.currEnemyHealth / (float)Mathf.Max(GlobalScripts.initEnemyCount * 100, 1), Time.deltaTime));
+        enemy_healthbar.fillAmount = (Mathf.Lerp(enemy_healthbar.fillAmount, (float)GlobalScripts.currEnemyHealth / Mathf.Max(GlobalScripts.initEnemyCount * 100, 1), Time.deltaTime));
        
       
         //double_collider
@@ -536,7 +536,7 @@ public class GameUI : GssAdSdk.GSSNetworkHandlerDelegate {
         if (GlobalScripts.CurrLevelIndex == 3)
         {
             // Level 3 only: fails the mission once its clock drops to 60 s with targets left.
-            if (playerFlighter && timeLimit[GlobalScripts.CurrLevelIndex] <= 60.0f && GlobalScripts.LevelTargetCount > 0 && !isWinShow)
+            if (playerFlighter && timeLimit[GlobalScripts.CurrLevelIndex] <= 60.0f && GlobalScripts.LevelTargetCount > 0 && !isPanelShown)
             {
                 GlobalScripts.failedText = "Time is up. Enemy deployed!";
                 GlobalScripts.Mode = 1;
@@ -560,11 +560,11 @@ public class GameUI : GssAdSdk.GSSNetworkHandlerDelegate {
         }
 
         
-        // Mode 2 is pause. isWinShow makes this block run once per pause until Resume_Button
+        // Mode 2 is pause. isPanelShown makes this block run once per pause until Resume_Button
         // clears it.
-        if (GlobalScripts.Mode == 2 && GlobalScripts.Mode != 1 && ! isWinShow)
+        if (GlobalScripts.Mode == 2 && GlobalScripts.Mode != 1 && ! isPanelShown)
         {
-            isWinShow = true;
+            isPanelShown = true;
             enemyIndicator.IndiCatDontShowFlag = false;
             telescope.SetActive(false);
             Every_Panel.SetActive(false);
@@ -580,19 +580,19 @@ public class GameUI : GssAdSdk.GSSNetworkHandlerDelegate {
             {
                 AudioListener.volume = 0f;
             }
-            if (play)
+            if (playerController)
             {
-                play.Active = false;
+                playerController.Active = false;
             }
             Screen.lockCursor = false;
             // Freezing time stops the countdown and physics; Resume_Button sets it back to 1.
             Time.timeScale = 0f;
 
         }
-        else if (GlobalScripts.Mode == 1 && !isWinShow)
+        else if (GlobalScripts.Mode == 1 && !isPanelShown)
         {
-            // Fail path; isWinShow makes it run once.
-            isWinShow = true;
+            // Fail path; isPanelShown makes it run once.
+            isPanelShown = true;
             lockedLabel.SetActive(false);
             radarSystem.SetActive(false);
             deadCamera.gameObject.SetActive(true);
@@ -618,16 +618,16 @@ public class GameUI : GssAdSdk.GSSNetworkHandlerDelegate {
         }
 
         // Success, once; outside scene 5 this also freezes play and hides the HUD.
-        if ((GlobalScripts.Levelsuccesflag) && !isWinShow)
+        if ((GlobalScripts.Levelsuccesflag) && !isPanelShown)
         {
-            isWinShow = true;
+            isPanelShown = true;
 
             if (Application.loadedLevel != 5)
             {
 
-                if (play)
+                if (playerController)
                 {
-                    play.Active = false;
+                    playerController.Active = false;
                 }
                 Screen.lockCursor = false;
 
@@ -682,7 +682,7 @@ public class GameUI : GssAdSdk.GSSNetworkHandlerDelegate {
             // not reset inside this scene.
             if (timeLimit[GlobalScripts.CurrLevelIndex] <= 0.0f)
             {
-                print("gggg  " + isWinShow);
+                print("gggg  " + isPanelShown);
                 if (GlobalScripts.CurrLevelIndex == 2)
                 {
                     GlobalScripts.failedText = "You didn’t stop the long range missiles!";
@@ -744,7 +744,7 @@ public class GameUI : GssAdSdk.GSSNetworkHandlerDelegate {
     //Resume button function..
     public void Resume_Button()
     {
-        isWinShow = false;
+        isPanelShown = false;
         MoPubAds.hideBanner();
         icon1.SetActive(false);
         icon2.SetActive(false);
